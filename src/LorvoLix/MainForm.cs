@@ -35,6 +35,7 @@ namespace MelriVan
                 channel709.dataGridView1.EndEdit();
                 command(() => RandW708.portWrite());
             });
+            tools.Items.Add("Parameters", null, (s, e) => new Param709().ShowDialog());
             StatusStrip status = new StatusStrip();
             status.Items.Add(barEditItem3);
             Controls.Add(channel709);

@@ -38,7 +38,7 @@ namespace MelriVan.Tests
             }
             finally
             {
-                if (radio != null)
+                if (radio != null && !radio.HasExited)
                     radio.Kill();
                 socat.Kill();
             }
@@ -101,6 +101,20 @@ namespace MelriVan.Tests
             Assert.Equal("ff ff ff ff ff ff ff ff ff ff ff ff 95 8f fe ff", hex(memory, 0x0030, 16));
             Assert.Equal("ff ff ff ff ff ff ff ff ff ff ff ff 95 8f fe ff", hex(memory, 0x0630, 16));
             Assert.Equal("00 01 08 09 03 0c 02 0d 0b 05 00 06 00 04 00 07", hex(memory, 0x0e00, 16));
+        }
+
+        [Fact]
+        public void ParametersReadInOrderAndWriteAsBlock()
+        {
+            byte[] memory = blank();
+            put(memory, 0x0e24, "a4 a5 a6 a7 a8 a9 aa ab ac ad");
+
+            onRadio(memory, RandW708.ParamRead);
+            Assert.Equal("aa,a6,a4,ad,a9,ac,ab", RandW708.recive);
+
+            Param709.sendStr = "10,11,12,13,14,15,16";
+            memory = onRadio(blank(), RandW708.ParamWrite);
+            Assert.Equal("01 00 01 00 12 00 11 00 00 14 10 16 15 13 0c 00", hex(memory, 0x0e00, 16));
         }
 
         [Fact]
