@@ -14,6 +14,7 @@ namespace MelriVan
         public static ToolStripProgressBar barEditItem3 = new ToolStripProgressBar();
         private ToolStripComboBox portBox = new ToolStripComboBox();
         private Channel709 channel709 = new Channel709();
+        private TextBox tuningBox = new TextBox();
 
         public MainForm()
         {
@@ -36,9 +37,20 @@ namespace MelriVan
                 command(() => RandW708.portWrite());
             });
             tools.Items.Add("Parameters", null, (s, e) => new Param709().ShowDialog());
+            tools.Items.Add("Tuning Read", null, (s, e) => command(() =>
+            {
+                RandW708.tuningRead();
+                tuningBox.Text = RandW708.recive;
+            }));
+            tools.Items.Add("Tuning Write", null, (s, e) => command(() => RandW708.tuningWritte(tuningBox.Text)));
+            tuningBox.Multiline = true;
+            tuningBox.ScrollBars = ScrollBars.Vertical;
+            tuningBox.Dock = DockStyle.Bottom;
+            tuningBox.Height = 100;
             StatusStrip status = new StatusStrip();
             status.Items.Add(barEditItem3);
             Controls.Add(channel709);
+            Controls.Add(tuningBox);
             Controls.Add(tools);
             Controls.Add(status);
             channel709.Show();

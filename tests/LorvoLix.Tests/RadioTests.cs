@@ -118,6 +118,36 @@ namespace MelriVan.Tests
         }
 
         [Fact]
+        public void TuningReadJoinsItsBlocks()
+        {
+            byte[] memory = blank();
+            for (int a = 0x0800; a < 0x0a80; a++)
+                memory[a] = (byte)(a % 251);
+
+            onRadio(memory, () => RandW708.tuningRead());
+
+            Assert.Equal(hex(memory, 0x0800, 16) + "|" + hex(memory, 0x0810, 16) + "|" + hex(memory, 0x0820, 32) + "|"
+                + hex(memory, 0x0900, 64) + " " + hex(memory, 0x0940, 57) + " " + hex(memory, 0x0a00, 64) + " " + hex(memory, 0x0a40, 57),
+                RandW708.recive);
+        }
+
+        [Fact]
+        public void TuningWritePutsEachPartInPlace()
+        {
+            byte[] data = new byte[306];
+            for (int i = 0; i < data.Length; i++)
+                data[i] = (byte)(i % 251);
+            string tuning = hex(data, 0, 16) + "|" + hex(data, 16, 16) + "|" + hex(data, 32, 32) + "|" + hex(data, 64, 242);
+
+            byte[] memory = onRadio(blank(), () => RandW708.tuningWritte(tuning));
+
+            Assert.Equal(hex(data, 0, 48), hex(memory, 0x0f00, 48));
+            Assert.Equal(hex(data, 48, 12) + " ff ff ff ff", hex(memory, 0x0f30, 16));
+            Assert.Equal(hex(data, 64, 128), hex(memory, 0x0e00, 128));
+            Assert.Equal(hex(data, 192, 114) + " ff ff ff ff ff ff ff ff ff ff ff ff ff ff", hex(memory, 0x0d00, 128));
+        }
+
+        [Fact]
         public void ConnectWithNothingAnsweringFails()
         {
             Assert.ThrowsAny<TimeoutException>(() => onRadio(null, () => { }));

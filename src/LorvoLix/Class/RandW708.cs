@@ -331,17 +331,17 @@ namespace MelriVan.Class
             s = s + " " + PortCommunication.reciveMsg(TuningClass.adressReadC,68);
             PortCommunication.senderMsg(Common.Common.decToHex(6), Common.Common.decToHex(6),1);
             string[] com = s.Split(' ');
-            s += PortCommunication.reciveMsg(TuningClass.adressReadSQ1,68);
+            s = PortCommunication.reciveMsg(TuningClass.adressReadSQ1,68);
             string[] com2 = s.Split(' ');
             PortCommunication.senderMsg(Common.Common.decToHex(6), Common.Common.decToHex(6),1);
-            s += PortCommunication.reciveMsg(TuningClass.adressReadSQ2,68);
+            s = PortCommunication.reciveMsg(TuningClass.adressReadSQ2,68);
             string[] com3 = s.Split(' ');
             PortCommunication.senderMsg(Common.Common.decToHex(6), Common.Common.decToHex(6),1);
-            s += PortCommunication.reciveMsg(TuningClass.adressReadSQ3,68);
+            s = PortCommunication.reciveMsg(TuningClass.adressReadSQ3,68);
             string[] com4 = s.Split(' ');
             PortCommunication.senderMsg(Common.Common.decToHex(6), Common.Common.decToHex(6),1);
 
-            s += PortCommunication.reciveMsg(TuningClass.adressReadSQ4,68);
+            s = PortCommunication.reciveMsg(TuningClass.adressReadSQ4,68);
             string[] com5 = s.Split(' ');
             PortCommunication.senderMsg(Common.Common.decToHex(6), Common.Common.decToHex(6),1);
             MainForm.barEditItem3.Value = 85;
@@ -378,6 +378,7 @@ namespace MelriVan.Class
             {
                 s = s + " " + com5[i + 4];
             }
+            recive = s;
 
             return isSucess;
         }
@@ -406,7 +407,7 @@ namespace MelriVan.Class
             }
             PortCommunication.senderMsg(com, Common.Common.decToHex(6), 1);
             MainForm.barEditItem3.Value = 20;
-            com = TuningClass.writeC1;
+            com = TuningClass.writeC2;
             for (int i = 0; i < 12; i++)
             {
                 com = com + " " + cCom[i + 16];
