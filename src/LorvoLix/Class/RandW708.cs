@@ -19,7 +19,6 @@ namespace MelriVan.Class
      /// <returns></returns>
             public static  Boolean connect()
             {
-                RandW708 va = new RandW708();
                 MainForm.barEditItem3.Value = 1;
                 PortCommunication.reciveLong=1;
                 PortCommunication.senderMsg("02 50 52 4F 47 52 41 4D", Common.Common.decToHex(6),1);
@@ -173,9 +172,6 @@ namespace MelriVan.Class
                 string descs4 = "";
                 string descs5 = "";
                 int startcount=0;
-                byte[] power = new byte[2];
-                power[0] = 0;
-                power[1] = 0;
                 writeData = Channel709.dt;
                 foreach (DataRow row in writeData.Rows)
                 {
