@@ -165,33 +165,33 @@ namespace MelriVan.Class
                 string str = "";
                 decimal xfrequency = 0;
                 decimal lfrequency = 0;
-                string descs = "";
-                string descs1 = "";
-                string descs2 = "";
-                string descs3 = "";
-                string descs4 = "";
-                string descs5 = "";
+                string ctcssDec = "";
+                string ctcssEnc = "";
+                string txPower = "";
+                string wandN = "";
+                string repeater = "";
+                string scanningAdd = "";
                 int startcount=0;
                 writeData = Channel709.dt;
                 foreach (DataRow row in writeData.Rows)
                 {
                     str = "";
                     xfrequency = 0; lfrequency = 0;
-                    descs = ""; descs1 = "";
-                    descs2 = ""; descs3 = "";
-                    descs4 = "";
-                    descs5 = "";
+                    ctcssDec = ""; ctcssEnc = "";
+                    txPower = ""; wandN = "";
+                    repeater = "";
+                    scanningAdd = "";
                     if (row[1] != null && row[1].ToString().Trim() != "")
                     {
                         xfrequency = Convert.ToDecimal(row[ChannelClass.RXFrequency]);
-                        descs = row[ChannelClass.CTCSSDec].ToString().Trim();
+                        ctcssDec = row[ChannelClass.CTCSSDec].ToString().Trim();
 
-                        descs1 = row[ChannelClass.CTCSSEnc].ToString().Trim();
+                        ctcssEnc = row[ChannelClass.CTCSSEnc].ToString().Trim();
  
-                        descs2 = row[ChannelClass.TXPower].ToString().Trim();//TX功率
-                        descs3 = row[ChannelClass.WandN].ToString().Trim();//窄宽带
-                        descs4 = row[ChannelClass.Repeater].ToString().Trim();
-                        descs5 = row[ChannelClass.ScanningAdd].ToString().Trim();
+                        txPower = row[ChannelClass.TXPower].ToString().Trim();//TX功率
+                        wandN = row[ChannelClass.WandN].ToString().Trim();//窄宽带
+                        repeater = row[ChannelClass.Repeater].ToString().Trim();
+                        scanningAdd = row[ChannelClass.ScanningAdd].ToString().Trim();
                         str =Common.Common.decToHex(87) + " "+ Common.Common.decToHex(16+startcount*16,8)+" "+Common.Common.decToHex(16)+" ";
 
                         str += ((int)Math.Floor(xfrequency * 100000)%100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 1000) % 100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 10) % 100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 0.1M)).ToString("#00") + " ";
@@ -208,10 +208,10 @@ namespace MelriVan.Class
                             str += "ff ff ff ff ";
                         }
                         //亚音cc 加密对应代码
-                        str += ChannelItem.CTCSStextToCode[descs] + " " + ChannelItem.CTCSStextToCode[descs1] + " ";
+                        str += ChannelItem.CTCSStextToCode[ctcssDec] + " " + ChannelItem.CTCSStextToCode[ctcssEnc] + " ";
 
 
-                        switch (descs4)
+                        switch (repeater)
                         {
                             case "Off":
                                 str += "95" + " ";
@@ -221,9 +221,9 @@ namespace MelriVan.Class
                                 break;
                         }
                
-                string HexString = descs5 + " " + descs2 + " " + descs3;
+                string options = scanningAdd + " " + txPower + " " + wandN;
 
-                switch (HexString)
+                switch (options)
                 { 
                     case "Off Low 12.5K":
                         str += "8f ";
