@@ -83,15 +83,14 @@ namespace MelriVan.Class
                                     if (s*4+i==99)
                                         break;
                                     //RX频率
-                                    decimal tmp;
-                                    tmp = (((Convert.ToDecimal(string1[i * 16 + 7]) * 10) + (Convert.ToDecimal(string1[i * 16 + 6]) * 0.1M) + (Convert.ToDecimal(string1[i * 16 + 5]) * 0.001M) + (Convert.ToDecimal(string1[i * 16 + 4]) * 0.00001M)));
-                                    dt.Rows[s * 4 + i][1] = tmp.ToString("#0.00000");
+                                    decimal rxFrequency = (((Convert.ToDecimal(string1[i * 16 + 7]) * 10) + (Convert.ToDecimal(string1[i * 16 + 6]) * 0.1M) + (Convert.ToDecimal(string1[i * 16 + 5]) * 0.001M) + (Convert.ToDecimal(string1[i * 16 + 4]) * 0.00001M)));
+                                    dt.Rows[s * 4 + i][1] = rxFrequency.ToString("#0.00000");
                                     //TX频率
-                                    decimal xfrequency = 0;
+                                    decimal txFrequency = 0;
                                     if (string1[i * 16 + 11] != "ff")
                                     {
-                                        xfrequency = (((Convert.ToDecimal(string1[i * 16 + 11]) * 10) + (Convert.ToDecimal(string1[i * 16 + 10]) * 0.1M) + (Convert.ToDecimal(string1[i * 16 + 9]) * 0.001M) + (Convert.ToDecimal(string1[i * 16 + 8]) * 0.00001M)));
-                                        dt.Rows[s * 4 + i][2] = xfrequency.ToString("#0.00000");
+                                        txFrequency = (((Convert.ToDecimal(string1[i * 16 + 11]) * 10) + (Convert.ToDecimal(string1[i * 16 + 10]) * 0.1M) + (Convert.ToDecimal(string1[i * 16 + 9]) * 0.001M) + (Convert.ToDecimal(string1[i * 16 + 8]) * 0.00001M)));
+                                        dt.Rows[s * 4 + i][2] = txFrequency.ToString("#0.00000");
                                     }
                                     else 
                                     {
@@ -163,8 +162,8 @@ namespace MelriVan.Class
 
               
                 string str = "";
-                decimal xfrequency = 0;
-                decimal lfrequency = 0;
+                decimal rxFrequency = 0;
+                decimal txFrequency = 0;
                 string ctcssDec = "";
                 string ctcssEnc = "";
                 string txPower = "";
@@ -176,14 +175,14 @@ namespace MelriVan.Class
                 foreach (DataRow row in writeData.Rows)
                 {
                     str = "";
-                    xfrequency = 0; lfrequency = 0;
+                    rxFrequency = 0; txFrequency = 0;
                     ctcssDec = ""; ctcssEnc = "";
                     txPower = ""; wandN = "";
                     repeater = "";
                     scanningAdd = "";
                     if (row[1] != null && row[1].ToString().Trim() != "")
                     {
-                        xfrequency = Convert.ToDecimal(row[ChannelClass.RXFrequency]);
+                        rxFrequency = Convert.ToDecimal(row[ChannelClass.RXFrequency]);
                         ctcssDec = row[ChannelClass.CTCSSDec].ToString().Trim();
 
                         ctcssEnc = row[ChannelClass.CTCSSEnc].ToString().Trim();
@@ -194,12 +193,12 @@ namespace MelriVan.Class
                         scanningAdd = row[ChannelClass.ScanningAdd].ToString().Trim();
                         str =Common.Common.decToHex(87) + " "+ Common.Common.decToHex(16+startcount*16,8)+" "+Common.Common.decToHex(16)+" ";
 
-                        str += ((int)Math.Floor(xfrequency * 100000)%100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 1000) % 100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 10) % 100).ToString("#00") + " " + ((int)Math.Floor(xfrequency * 0.1M)).ToString("#00") + " ";
+                        str += ((int)Math.Floor(rxFrequency * 100000)%100).ToString("#00") + " " + ((int)Math.Floor(rxFrequency * 1000) % 100).ToString("#00") + " " + ((int)Math.Floor(rxFrequency * 10) % 100).ToString("#00") + " " + ((int)Math.Floor(rxFrequency * 0.1M)).ToString("#00") + " ";
                         //RX频率
                         if (row[ChannelClass.TXFrequency] != null && row[ChannelClass.TXFrequency].ToString().Trim() != "")
                         {
-                            lfrequency = Convert.ToDecimal(row[ChannelClass.TXFrequency]);
-                            str += ((int)Math.Floor(lfrequency *100000)%100 ).ToString("#00") + " " + ((int)Math.Floor(lfrequency*1000)%100).ToString("#00") + " " + ((int)Math.Floor(lfrequency*10)%100).ToString("#00") + " " + ((int)Math.Floor(lfrequency*0.1M)).ToString("#00") + " ";
+                            txFrequency = Convert.ToDecimal(row[ChannelClass.TXFrequency]);
+                            str += ((int)Math.Floor(txFrequency *100000)%100 ).ToString("#00") + " " + ((int)Math.Floor(txFrequency*1000)%100).ToString("#00") + " " + ((int)Math.Floor(txFrequency*10)%100).ToString("#00") + " " + ((int)Math.Floor(txFrequency*0.1M)).ToString("#00") + " ";
                             //TX频率
                         }
                         else
