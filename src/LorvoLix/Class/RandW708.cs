@@ -117,9 +117,9 @@ namespace MelriVan.Class
                                         dt.Rows[s * 4 + i][4] = ChannelItem.CTCSScodeToText[string1[i * 16 + 14] + " " + string1[i * 16 + 15]].ToString();
                                     
                                     }
-                                    byte Data709 =(byte) Common.Common.hexToDec(string1[i * 16 + 16]);
+                                    int repeaterByte = Common.Common.hexToDec(string1[i * 16 + 16]);
                                    
-                                    if ((Data709 & 8) != 0 )
+                                    if ((repeaterByte & 8) != 0 )
                                     {
                                         dt.Rows[s * 4 + i][7] = "On";
                                     }
@@ -127,16 +127,16 @@ namespace MelriVan.Class
                                     {
                                         dt.Rows[s * 4 + i][7] = "Off";
                                     }
-                                    byte Data710 = (byte)Common.Common.hexToDec(string1[i * 16 + 17]);
-                                    if ((Data710 & 16) != 0 )
+                                    int optionByte = Common.Common.hexToDec(string1[i * 16 + 17]);
+                                    if ((optionByte & 16) != 0 )
                                         dt.Rows[s * 4 + i][6] = "25K";
                                     else
                                         dt.Rows[s * 4 + i][6] = "12.5K";
-                                    if ((Data710 & 32) != 0)
+                                    if ((optionByte & 32) != 0)
                                         dt.Rows[s * 4 + i][5] = "High";
                                     else
                                         dt.Rows[s * 4 + i][5] = "Low";
-                                    if ((Data710 & 64) != 0)
+                                    if ((optionByte & 64) != 0)
                                         dt.Rows[s * 4 + i][8] = "On";
                                     else
 
